@@ -47,9 +47,8 @@ namespace HowManyDaysLeft {
                 // null date throws and leaves the text unchanged.
                 System.TimeSpan timeSpan = (System.DateTime)dp.SelectedDate - System.DateTime.Now;
                 daysLeft = timeSpan.Days;
-                // Rounds partial days up: 2 days 5 hours shows 3 days. A span of N days and only
-                // minutes left still shows N.
-                if (timeSpan.Hours > 0) {
+                // Rounds partial days up: 2 days 5 hours, or 2 days 30 minutes, shows 3 days.
+                if (timeSpan.Ticks % System.TimeSpan.TicksPerDay > 0) {
                     daysLeft++;
                 }
                 tb.Text = "あと " + daysLeft.ToString() + " 日";
