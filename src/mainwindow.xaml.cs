@@ -23,10 +23,11 @@ namespace HowManyDaysLeft {
                 System.Xml.Serialization.XmlSerializer serializer = new System.Xml.Serialization.XmlSerializer(typeof(TargetDateClass));
                 // A missing or unreadable file throws here and falls to the catch, which sets both
                 // pickers to today.
-                System.IO.StreamReader sr = new System.IO.StreamReader(FullPath, new System.Text.UTF8Encoding(false));
-                // XMLファイルから読み込み、逆シリアル化する
-                TargetDateClass items = (TargetDateClass)serializer.Deserialize(sr);
-                sr.Close();
+                TargetDateClass items;
+                using (System.IO.StreamReader sr = new System.IO.StreamReader(FullPath, new System.Text.UTF8Encoding(false))) {
+                    // XMLファイルから読み込み、逆シリアル化する
+                    items = (TargetDateClass)serializer.Deserialize(sr);
+                }
                 this.Text1.Text = items.Text1;
                 // The stored DateTime round-trips through text, so the DatePicker's culture
                 // parsing decides SelectedDate.
@@ -77,11 +78,12 @@ namespace HowManyDaysLeft {
                 System.IO.Directory.CreateDirectory(RoamingFolder);
             }
             // シリアライズ
+            // A cleared picker is saved as today, as a missing file restores it.
             TargetDateClass TargetDate = new TargetDateClass {
                 Text1 = this.Text1.Text,
-                Target1 = (System.DateTime)this.datePicker1.SelectedDate,
+                Target1 = this.datePicker1.SelectedDate ?? System.DateTime.Today,
                 Text2 = this.Text2.Text,
-                Target2 = (System.DateTime)this.datePicker2.SelectedDate
+                Target2 = this.datePicker2.SelectedDate ?? System.DateTime.Today
             };
             System.Xml.Serialization.XmlSerializer serializer = new System.Xml.Serialization.XmlSerializer(typeof(TargetDateClass));
             // Overwrites the whole file, UTF-8 without BOM to match the reader.
